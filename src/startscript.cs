@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class startscript : MonoBehaviour
+{
+    public GameObject ball;
+    public GameObject camControl;
+
+    public void Awake()
+    {
+        // Ball and camera both spawn at this object's position and rotation.
+        var newBall = Instantiate(ball, transform.position, transform.rotation);
+        UnityEngine.Object.Instantiate(camControl, transform.position, transform.rotation);
+    }
+}

@@ -42,8 +42,11 @@ public static class Program
 			case "show": case "gizmos": case "": break;
 			default: Player.output.WriteLine("unknown command: " + words[0]); return;
 		}
+		bool loaded = false;
 		for (int i = 0; i < frames && !Application.quit; i++)
-			Player.Frame();
+			loaded = Player.Frame();
+		if (loaded)
+			Player.Frame();		// so that the last frame shows the level loaded
 		if (words[0] == "show")
 			Show();
 		if (words[0] == "gizmos")

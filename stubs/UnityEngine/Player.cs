@@ -111,7 +111,8 @@ namespace UnityEngine
 			return GameObject.scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 		}
 
-		public static void Frame()
+		/// <summary>Runs one frame; true when it ended in a level load.</summary>
+		public static bool Frame()
 		{
 			foreach (MonoBehaviour b in Behaviours().Where(b => b.enabled && !b.started))
 			{
@@ -133,7 +134,11 @@ namespace UnityEngine
 			if (Application.quit)
 				output.WriteLine("quit");
 			else if (Application.next >= 0)
+			{
 				Load(Application.next);
+				return true;
+			}
+			return false;
 		}
 
 		static void Load(int index)

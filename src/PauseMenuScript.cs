@@ -30,7 +30,13 @@ public class PauseMenuScript : MonoBehaviour {
 	
 	//create and action to main menu button
 	if(GUI.Button(new Rect(55, 150, 180, 40), "Main Menu"))
+	{
+		// Time runs again and the main menu shows its own buttons to a free cursor.
+		Time.timeScale = 1;
+		game.menu = game.mainMenu;
+		Screen.lockCursor = false;
 		Application.LoadLevel (0);
+	}
 	
 	//create and action to quit button
 	if(GUI.Button(new Rect(55, 200, 180, 40), "Quit"))

@@ -159,6 +159,29 @@ public class JobTests
 	}
 
 	[Fact]
+	public void PauseResumeMainMenuAndQuit()
+	{
+		Play play = new Play();
+		play.Do("click startgame", "down escape");
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(Screen.showCursor);
+		Assert.True(Play.Drew("button", "Resume"));
+		play.Do("click Resume");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Contains("quit", play.Do("up escape"));
+		Assert.False(Screen.showCursor);
+
+		play = new Play();
+		play.Do("click startgame", "down escape");
+		Assert.Contains("level 0 mainmenu", play.Do("click Main Menu"));
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(Play.Drew("button", "", "startgame"));
+
+		play = new Play();
+		Assert.Contains("quit", play.Do("click startgame", "down escape", "click Quit"));
+	}
+
+	[Fact]
 	public void MusicPlaysOnAndSceneryAnimates()
 	{
 		Play play = new Play();

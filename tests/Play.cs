@@ -20,7 +20,8 @@ public class Play
 	{
 		foreach (var s in statics)
 			s.field.SetValue(null, s.value);
-		PlayerPrefs.file = Path.GetTempFileName();
+		PlayerPrefs.file = Path.Combine(Path.GetTempPath(), "test-playerprefs.txt");
+		File.Delete(PlayerPrefs.file);
 		Program.Start(output, args);
 	}
 

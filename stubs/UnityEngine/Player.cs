@@ -57,27 +57,21 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		public static string file = "playerprefs.txt";
-		static Dictionary<string, string> prefs;
-		static string loaded;
 
 		static Dictionary<string, string> Prefs()
 		{
-			if (loaded != file)
-			{
-				loaded = file;
-				prefs = File.Exists(file) ? File.ReadAllLines(file).Select(l => l.Split('\t', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
-			}
-			return prefs;
+			return File.Exists(file) ? File.ReadAllLines(file).Select(l => l.Split('\t', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
 		}
 
 		public static bool HasKey(string key) { return Prefs().ContainsKey(key); }
-		public static int GetInt(string key) { return HasKey(key) ? int.Parse(prefs[key]) : 0; }
-		public static string GetString(string key) { return HasKey(key) ? prefs[key] : ""; }
+		public static int GetInt(string key) { return HasKey(key) ? int.Parse(Prefs()[key]) : 0; }
+		public static string GetString(string key) { return HasKey(key) ? Prefs()[key] : ""; }
 		public static void SetInt(string key, int value) { SetString(key, value.ToString()); }
 
 		public static void SetString(string key, string value)
 		{
-			Prefs()[key] = value;
+			Dictionary<string, string> prefs = Prefs();
+			prefs[key] = value;
 			File.WriteAllLines(file, prefs.Select(p => p.Key + "\t" + p.Value));
 		}
 	}

@@ -64,8 +64,8 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { return Prefs().ContainsKey(key); }
-		public static int GetInt(string key) { return HasKey(key) ? int.Parse(Prefs()[key]) : 0; }
-		public static string GetString(string key) { return HasKey(key) ? Prefs()[key] : ""; }
+		public static int GetInt(string key) { return int.Parse(GetString(key, "0")); }
+		public static string GetString(string key, string defaultValue = "") { return Prefs().GetValueOrDefault(key, defaultValue); }
 		public static void SetInt(string key, int value) { SetString(key, value.ToString()); }
 
 		public static void SetString(string key, string value)

@@ -76,7 +76,7 @@ public class ballControl : MonoBehaviour {
         		if (hitPower < 18 && powerDown == false)
         		{
         		//Increase the power loaded to the ball
-        		hitPower = hitPower + 9 * Time.deltaTime;
+        		hitPower = Mathf.Min(hitPower + 9 * Time.deltaTime, 18);
         	
         		}
         		else
@@ -87,7 +87,7 @@ public class ballControl : MonoBehaviour {
         		
         			if(hitPower > 0 && powerDown == check) //Works
         			{
-        			hitPower = hitPower - 9 * Time.deltaTime;
+        			hitPower = Mathf.Max(hitPower - 9 * Time.deltaTime, 0);
         			}
         			else
         			{

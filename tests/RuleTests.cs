@@ -45,6 +45,11 @@ public class RuleTests
 		Assert.InRange(power[bottom], -0.15f, 0.001f);
 		Assert.Equal("pBar0", bar[bottom]);
 		Assert.True(power.Last() > 1);
+
+		// A coarse step of 1.05 a frame overshoots neither end of the 19 frames.
+		Time.timeScale = 7;
+		play.Do("frames 40");
+		Assert.InRange(ballControl.hitPower, 0, 18);
 	}
 
 	[Fact]

@@ -97,5 +97,7 @@ namespace UnityEngine
 		public const float Deg2Rad = (float)(Math.PI / 180);
 
 		public static float Round(float f) { return (float)Math.Round(f); }
+		public static float Min(float a, float b) { return Math.Min(a, b); }
+		public static float Max(float a, float b) { return Math.Max(a, b); }
 	}
 }

@@ -18,7 +18,7 @@ public class standardTop10GUI : MonoBehaviour
 	/// <summary>
 	/// Centers the windows: on a 1024-wide screen the leaderboard sits at x 272.
 	/// </summary>
-	public standardTop10GUI()
+	public void Awake()
 	{
 	    highScoresWindowRect = new Rect(Screen.width/2 - 240, Screen.height/2 - 180, 480, 480);
 	    enterNameWindowRect = new Rect(Screen.width/2 - 210, Screen.height/2 - 85, 420, 220);

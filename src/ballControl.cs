@@ -34,10 +34,6 @@ public class ballControl : MonoBehaviour {
 	
 	public void Update ()
 	{
-	  bool check;
-	  // check never changes, so powerDown == check only tests powerDown.
-	  check = true;
-	
 	  //Check if the ball is stationary
 	  if(speedX == 0 && speedY == 0 && speedZ == 0) 
 	  {
@@ -85,7 +81,7 @@ public class ballControl : MonoBehaviour {
         		// frame at 60 fps.
         		powerDown = true;
         		
-        			if(hitPower > 0 && powerDown == check) //Works
+        			if(hitPower > 0 && powerDown) //Works
         			{
         			hitPower = Mathf.Max(hitPower - 9 * Time.deltaTime, 0);
         			}
@@ -144,7 +140,7 @@ public class ballControl : MonoBehaviour {
         		{
         		powerDown = true;
         		
-        			if(hitPower > 0 && powerDown == check) //Works
+        			if(hitPower > 0 && powerDown) //Works
         			{
         			hitPower = hitPower - 9 * Time.deltaTime;
         			}

@@ -85,9 +85,6 @@ public class game : MonoBehaviour {
 	
 	//called when drawing the gui
 	public virtual void OnGUI (){
-		// Always true; the comparisons against it below are plain true checks.
-		bool visibleGUI = true;
-		
 		GUI.skin = minigolfSkin;
 		// rescale the GUI matrix. It's a 4x4 matrix used to transform 2D vectors into 3D space before rendering to the screen. In the function call we scale the texel coords based on the difference between the current resolution and the normal screen resolution so it 'fits'. 
 		GUI.matrix = Matrix4x4.Scale(new Vector3(Screen.width / normalSW, Screen.height / normalSH, 1));
@@ -170,11 +167,11 @@ public class game : MonoBehaviour {
 				totalGameScore = 0;
 				
 				//where do we go at the end of the game
-				if (isProLevel == visibleGUI)
+				if (isProLevel)
 					Application.LoadLevel("leaderboard3");
-				if (isExpertLevel == visibleGUI)
+				if (isExpertLevel)
 					Application.LoadLevel("leaderboard2");
-				if (isNoviceLevel == visibleGUI)
+				if (isNoviceLevel)
 					Application.LoadLevel("leaderboard");
 			}
 		}
@@ -195,7 +192,7 @@ public class game : MonoBehaviour {
 		}
 		
 		//IS IN HOLE - specific
-		if (isInHole == visibleGUI && menu == gameMenu){		//if the current bool is in the hole does this, doesn't allow mouselocking
+		if (isInHole && menu == gameMenu){		//if the current bool is in the hole does this, doesn't allow mouselocking
 			// Zeroed every frame and rebuilt by the loop further down, so the total never adds the
 			// same hole twice.
 			totalGameScore = 0;
@@ -467,7 +464,7 @@ public class game : MonoBehaviour {
 					Screen.showCursor = false;
 					
 					//we need to return to the starting level for the correct difficulty
-					if (isProLevel == visibleGUI){								
+					if (isProLevel){								
 						Application.LoadLevel(18+curentHole);
 						// Clearing isInHole hides the scorecard and shows the in-hole display
 						// again for the new hole.
@@ -476,14 +473,14 @@ public class game : MonoBehaviour {
 						holeTotalScore = 0;
 					}
 					
-					if (isExpertLevel == visibleGUI){
+					if (isExpertLevel){
 						Application.LoadLevel(9+curentHole);
 						isInHole = false;
 						noOfHits = 0;
 						holeTotalScore = 0;
 					}
 					
-					if (isNoviceLevel == visibleGUI){
+					if (isNoviceLevel){
 						Application.LoadLevel(curentHole);
 						isInHole = false;
 						noOfHits = 0;
@@ -504,11 +501,10 @@ public class game : MonoBehaviour {
 	
 	//called every frame
 	public virtual void Update (){
-		bool visibleGUI = true;
 		// Recomputed every frame while the player putts, e.g. 2 hits on a par 4 shows -2.
 		holeTotalScore = noOfHits - holes[curentHole];	//player's current hit total
 		//if they've finished the hole set the relative score in their personalised tables
-		if (isInHole == visibleGUI){
+		if (isInHole){
 			holesTotal[curentHole] = holeTotalScore;
 			holesHits[curentHole] = noOfHits;
 		}
@@ -520,11 +516,11 @@ public class game : MonoBehaviour {
 		// R reloads the current hole's scene for the active difficulty, using the same index
 		// blocks as the next hole button; the stroke counters are not reset here.
 		if (Input.GetKeyUp(KeyCode.R)){
-			if (isProLevel == visibleGUI)
+			if (isProLevel)
 				Application.LoadLevel(18+curentHole);
-			if (isExpertLevel == visibleGUI)
+			if (isExpertLevel)
 				Application.LoadLevel(9+curentHole);
-			if (isNoviceLevel == visibleGUI)
+			if (isNoviceLevel)
 				Application.LoadLevel(curentHole);
 		}
 	}

@@ -27,9 +27,9 @@ public class camPivot : MonoBehaviour
 		// Once holed, the pivot stops following and turning.
 		if (!game.isInHole)
 		{
-			transform.position = new Vector3(ballObject.transform.position.x, ballObject.transform.position.y, ballObject.transform.position.z);
+			transform.position = ballObject.transform.position;
 			deltaMouse = Input.GetAxis("Mouse X") * sensitivity;
-			transform.Rotate(0, (float	)deltaMouse, 0);
+			transform.Rotate(0, deltaMouse, 0);
 		}
 	}
 

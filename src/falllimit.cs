@@ -36,7 +36,7 @@ public class falllimit : MonoBehaviour
 		zMinus.z = zMinus.z - 1000;
 		Gizmos.DrawLine(xMinus, xPlus);
 		Gizmos.DrawLine(zMinus, zPlus);
-		Gizmos.DrawSphere(transform.position, (float	)0.5);
+		Gizmos.DrawSphere(transform.position, 0.5f);
 	}
 
 	public virtual void Main()

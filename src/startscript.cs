@@ -10,7 +10,7 @@ public class startscript : MonoBehaviour
     public void Awake()
     {
         // Ball and camera both spawn at this object's position and rotation.
-        var newBall = Instantiate(ball, transform.position, transform.rotation);
-        UnityEngine.Object.Instantiate(camControl, transform.position, transform.rotation);
+        Instantiate(ball, transform.position, transform.rotation);
+        Instantiate(camControl, transform.position, transform.rotation);
     }
 }

@@ -10,7 +10,7 @@ public class triggercontrol : MonoBehaviour
     public void OnTriggerEnter(Collider ball)
     {
         // The isInHole flag makes both sounds play once, even if the ball re-enters the trigger.
-        if (!(game.isInHole) && ball.gameObject.tag == "ball")
+        if (!game.isInHole && ball.gameObject.tag == "ball")
         {
             audio.PlayOneShot(ballInHole);
             audio.PlayOneShot(apSound);

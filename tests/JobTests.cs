@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job, as ../shared/DESIGN.md numbers them, typed into the example.</summary>
+/// <summary>One test for each thing a player does, typed into the example.</summary>
 public class JobTests
 {
 	static int Count(string tag) { return GameObject.scene.Count(g => g.tag == tag); }
